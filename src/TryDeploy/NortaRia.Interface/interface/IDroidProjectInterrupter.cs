@@ -1,0 +1,8 @@
+using System;
+
+namespace NortaRia.Interface;
+
+public interface IDroidProjectInterrupter
+{
+    Action InterruptProject { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace NortaRia.Interface;
+
+public interface IFridaServer
+{
+    void InstallAndRunServer();
+    bool KillServer();
+}

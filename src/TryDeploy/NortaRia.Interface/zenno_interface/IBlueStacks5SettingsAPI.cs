@@ -1,0 +1,7 @@
+namespace CyneRex.InterfacesLibrary.NortaRia;
+
+public interface IBlueStacks5SettingsAPI
+{
+    void SetGeo(double longitude, double latitude);
+    void SetIMEI(string value);
+}

@@ -1,0 +1,10 @@
+namespace CyneRex.InterfacesLibrary.NortaRia;
+
+public interface IDeviceSummaryInfo
+{
+    int Index { get; }
+    string Name { get; }
+    string Title { get; }
+    bool IsRunning { get; }
+    bool IsBusy { get; }
+}

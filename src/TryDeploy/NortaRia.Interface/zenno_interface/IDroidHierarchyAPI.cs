@@ -1,0 +1,6 @@
+namespace CyneRex.InterfacesLibrary.NortaRia;
+
+public interface IDroidHierarchyAPI
+{
+    string GetLayout();
+}

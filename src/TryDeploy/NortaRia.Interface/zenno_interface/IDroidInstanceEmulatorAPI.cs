@@ -1,0 +1,7 @@
+namespace CyneRex.InterfacesLibrary.NortaRia;
+
+public interface IDroidInstanceEmulatorAPI:
+    IDroidInstanceAPI
+{
+    new IDroidActionEmulatorAPI Action { get; }
+}
