@@ -3,15 +3,11 @@ using System.IO.Pipes;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
-using NortaRia.RemoteObjects.Configs;
-using NortaRia.RemoteObjects.Interface;
 using CyneRex.InterfacesLibrary.NortaRia;
 using CyneRex.Platform.RPC;
 using Zyan.Communication;
 using Zyan.Communication.Protocols.Ipc;
-using Zyan.Communication.ServerLocators.TcpLocator;
 using NortaRia.Interface;
-using CyneRex.CommandCenter;
 using System.Linq;
 
 namespace NortaRia.IPC
@@ -172,5 +168,85 @@ namespace NortaRia.IPC
         public void SetProxy(string proxy) => _droidInstance.DroidProxy.SetProxy(proxy);
 
         public void SetProxy(string proxy, IDroidProxySettings settings) => _droidInstance.DroidProxy.SetProxy(proxy, settings);
+    }
+
+    internal class DroidScreenAPIService : IDroidScreenAPI
+    {
+        private readonly IDroidInstance _droidInstance;
+
+        public DroidScreenAPIService(IDroidInstance droidInstance)
+        {
+            _droidInstance = droidInstance;
+        }
+    }
+
+    internal class DroidSettingsAPIService : IDroidSettingsAPI
+    {
+        private readonly IDroidInstance _droidInstance;
+
+        public DroidSettingsAPIService(IDroidInstance droidInstance)
+        {
+            _droidInstance = droidInstance;
+        }
+    }
+
+    internal class QRCodeManagerService : IQRCodeManager
+    {
+        private readonly IDroidInstance _droidInstance;
+
+        public QRCodeManagerService(IDroidInstance droidInstance)
+        {
+            _droidInstance = droidInstance;
+        }
+    }
+
+    internal class FridaDeviceAPIService : IFridaDeviceAPI
+    {
+        private readonly IDroidInstance _droidInstance;
+
+        public FridaDeviceAPIService(IDroidInstance droidInstance)
+        {
+            _droidInstance = droidInstance;
+        }
+    }
+
+    internal class FridaDeviceAPIHiddenService : IFridaDeviceAPIHidden
+    {
+        private readonly IDroidInstance _droidInstance;
+
+        public FridaDeviceAPIHiddenService(IDroidInstance droidInstance)
+        {
+            _droidInstance = droidInstance;
+        }
+    }
+
+    internal class Sqlite3Service : ISqlite3API
+    {
+        private readonly IDroidInstance _droidInstance;
+
+        public Sqlite3Service(IDroidInstance droidInstance)
+        {
+            _droidInstance = droidInstance;
+        }
+    }
+
+    internal class WebViewAPIService : IWebViewAPI
+    {
+        private readonly IDroidInstance _droidInstance;
+
+        public WebViewAPIService(IDroidInstance droidInstance)
+        {
+            _droidInstance = droidInstance;
+        }
+    }
+
+    internal class LSPosedAPIService : ILSPosedAPI
+    {
+        private readonly IDroidInstance _droidInstance;
+
+        public LSPosedAPIService(IDroidInstance droidInstance)
+        {
+            _droidInstance = droidInstance;
+        }
     }
 }

@@ -1,7 +1,6 @@
 using NortaRia.Interface;
 using CyneRex.InterfacesLibrary.NortaRia;
 using CyneRex.InterfacesLibrary.NortaRia.Enums;
-using CyneRex.InterfacesLibrary.NortaRia.ZennoModels;
 
 namespace NortaRia.IPC
 {

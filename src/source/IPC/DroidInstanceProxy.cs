@@ -3,8 +3,6 @@ using System.Drawing.Imaging;
 using NortaRia.Interface;
 using CyneRex.InterfacesLibrary.NortaRia;
 using CyneRex.InterfacesLibrary.NortaRia.Enums;
-using CyneRex.InterfacesLibrary.NortaRia.ZennoModels;
-using CyneRex.JSON;
 
 namespace NortaRia.IPC
 {

@@ -3,15 +3,11 @@ using System.IO.Pipes;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
-using NortaRia.RemoteObjects.Configs;
-using NortaRia.RemoteObjects.Interface;
 using CyneRex.InterfacesLibrary.NortaRia;
 using CyneRex.Platform.RPC;
 using Zyan.Communication;
 using Zyan.Communication.Protocols.Ipc;
-using Zyan.Communication.ServerLocators.TcpLocator;
 using CyneRex.Platform.RPC.Zyan.ZyanHelpers;
-using Zyan.Communication.Protocols.Tcp;
 
 namespace NortaRia.IPC
 {

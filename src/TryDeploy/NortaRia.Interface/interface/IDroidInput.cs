@@ -6,7 +6,7 @@ namespace NortaRia.Interface;
 
 public interface IDroidInput
 {
-    void KeyDowns(string text, int? latency);
+    void KeyDowns(string text, int? latency = null);
     void Touch(int xMin, int yMin, int xMax, int yMax, bool longPress, string clickDistributionType);
     void Tap(int x, int y);
     void Tap(int x, int y, int duration);
@@ -34,6 +34,7 @@ public interface IDroidInput
     string RootShellCommand(string command);
     string RootShellCommand(string command, int timeout);
     string RootShellCommand(string command, int timeout, bool checkconnect);
+    void Zoom(bool zoomIn);
     void Zoom(bool zoomIn, int centerX, int centerY, float ratio);
     void SendKeyCode(int keyCode);
     void ClearText();

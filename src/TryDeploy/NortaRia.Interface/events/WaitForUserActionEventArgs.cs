@@ -1,0 +1,7 @@
+using System;
+
+namespace Android.Events;
+
+public class WaitForUserActionEventArgs : EventArgs
+{
+}

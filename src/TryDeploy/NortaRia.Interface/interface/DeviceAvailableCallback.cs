@@ -1,0 +1,3 @@
+namespace NortaRia.Interface;
+
+public delegate void DeviceAvailableCallback(IDevice device);

@@ -1,0 +1,5 @@
+namespace NortaRia.Interface;
+
+public class EmulatorDeviceParameters
+{
+}

@@ -1,0 +1,6 @@
+namespace NortaRia.Interface;
+
+public interface IDroidAvdSettings
+{
+    string GetSharedFolder(string name);
+}

@@ -1,0 +1,7 @@
+using System;
+
+namespace CyneRex.InterfacesLibrary.NortaRia;
+
+public class FridaScriptMessageEventArgs : EventArgs
+{
+}

@@ -1,0 +1,5 @@
+namespace CyneRex.InterfacesLibrary.NortaRia;
+
+public interface IFridaDeviceAPIHidden
+{
+}
