@@ -24,8 +24,9 @@ namespace Zyan.Communication
         {
             var properties = new Hashtable { ["name"] = protocolSetup.PortName, ["portName"] = protocolSetup.PortName };
             var provider = new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full };
+            // The channel listens once made; it is not registered, since Mono names every IPC channel "unix"
+            // and refuses a second one of a name.
             _channel = new IpcServerChannel(properties, provider);
-            ChannelServices.RegisterChannel(_channel, false);
             RemotingServices.Marshal(_dispatcher, name);
         }
 
@@ -49,7 +50,6 @@ namespace Zyan.Communication
         {
             RemotingServices.Disconnect(_dispatcher);
             _channel.StopListening(null);
-            ChannelServices.UnregisterChannel(_channel);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace NortaRia.Tests
             info.Setup(i => i.AvdTitle).Returns("Pixel");
             info.Setup(i => i.AvdName).Returns("avd3");
             info.Setup(i => i.UiPort).Returns(5554);
-            info.Setup(i => i.AddressPort).Returns("127.0.0.1:4723");
+            info.Setup(i => i.AddressPort).Returns("localhost:4723");
             info.Setup(i => i.IsRunning).Returns(true);
             var instance = new Mock<IDroidInstance>();
             instance.Setup(i => i.DroidInfo).Returns(info.Object);
@@ -28,7 +28,7 @@ namespace NortaRia.Tests
             Assert.Equal("Pixel", api.Info.Title);
             Assert.Equal("avd3", api.Info.Name);
             Assert.Equal(5554, api.Info.UiPort);
-            Assert.Equal("127.0.0.1:4723", api.Info.AddressPort);
+            Assert.Equal("localhost:4723", api.Info.AddressPort);
             Assert.True(api.Info.IsRunning);
 
             host.Dispose();
