@@ -3,11 +3,8 @@
 // Zyan's session keeping is not rebuilt: ClientSessionTerminated is never raised.
 
 using System;
-using System.Collections;
 using System.Runtime.Remoting;
-using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
-using System.Runtime.Serialization.Formatters;
 using Zyan.Communication.Protocols.Ipc;
 
 namespace Zyan.Communication
@@ -22,11 +19,9 @@ namespace Zyan.Communication
 
         public ZyanComponentHost(string name, IpcBinaryServerProtocolSetup protocolSetup)
         {
-            var properties = new Hashtable { ["name"] = protocolSetup.PortName, ["portName"] = protocolSetup.PortName };
-            var provider = new BinaryServerFormatterSinkProvider { TypeFilterLevel = TypeFilterLevel.Full };
             // The channel listens once made; it is not registered, since Mono names every IPC channel "unix"
             // and refuses a second one of a name.
-            _channel = new IpcServerChannel(properties, provider);
+            _channel = new IpcServerChannel(protocolSetup.PortName);
             RemotingServices.Marshal(_dispatcher, name);
         }
 
