@@ -10,10 +10,7 @@ namespace Zyan.Communication.Protocols.Ipc
     {
         public IpcBinaryClientProtocolSetup(Versioning versioning)
         {
-            Versioning = versioning;
         }
-
-        public Versioning Versioning { get; }
 
         /// <summary>
         /// Gives the url of the host named <paramref name="hostName"/> that listens on <paramref name="portName"/>.

@@ -11,11 +11,8 @@ namespace Zyan.Communication.Protocols.Ipc
         public IpcBinaryServerProtocolSetup(string portName, Versioning versioning)
         {
             PortName = portName;
-            Versioning = versioning;
         }
 
         public string PortName { get; }
-
-        public Versioning Versioning { get; }
     }
 }
